@@ -1,0 +1,9 @@
+using System.Runtime.InteropServices;
+namespace SPLAYERLib
+{
+	/// <summary>
+	/// ComVisible(false) keeps this delegate hidden from COM. It matches the PlayEvent signature.
+	/// </summary>
+	[ComVisible(false)]
+	public delegate void _DSPlayerEvents_PlayEventEventHandler(int nReserved);
+}
