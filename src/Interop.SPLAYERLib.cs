@@ -234,6 +234,18 @@ namespace SPLAYERLib
             }
         }
         
+        event _DSPlayerEvents_MoveFirstEventEventHandler _DSPlayerEvents_Event.MoveFirstEvent
+        {
+            add
+            {
+                this.add_MoveFirstEvent(value);
+            }
+            remove
+            {
+                this.remove_MoveFirstEvent(value);
+            }
+        }
+        
         public void add_MoveEndEvent(_DSPlayerEvents_MoveEndEventEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
@@ -289,6 +301,18 @@ namespace SPLAYERLib
             finally
             {
                 System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        event _DSPlayerEvents_MoveEndEventEventHandler _DSPlayerEvents_Event.MoveEndEvent
+        {
+            add
+            {
+                this.add_MoveEndEvent(value);
+            }
+            remove
+            {
+                this.remove_MoveEndEvent(value);
             }
         }
         
@@ -350,6 +374,18 @@ namespace SPLAYERLib
             }
         }
         
+        event _DSPlayerEvents_PlayEventEventHandler _DSPlayerEvents_Event.PlayEvent
+        {
+            add
+            {
+                this.add_PlayEvent(value);
+            }
+            remove
+            {
+                this.remove_PlayEvent(value);
+            }
+        }
+        
         public void add_StopEvent(_DSPlayerEvents_StopEventEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
@@ -405,6 +441,18 @@ namespace SPLAYERLib
             finally
             {
                 System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        event _DSPlayerEvents_StopEventEventHandler _DSPlayerEvents_Event.StopEvent
+        {
+            add
+            {
+                this.add_StopEvent(value);
+            }
+            remove
+            {
+                this.remove_StopEvent(value);
             }
         }
         
@@ -466,6 +514,18 @@ namespace SPLAYERLib
             }
         }
         
+        event _DSPlayerEvents_MoveNextEventEventHandler _DSPlayerEvents_Event.MoveNextEvent
+        {
+            add
+            {
+                this.add_MoveNextEvent(value);
+            }
+            remove
+            {
+                this.remove_MoveNextEvent(value);
+            }
+        }
+        
         public void add_MoveLastEvent(_DSPlayerEvents_MoveLastEventEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
@@ -524,6 +584,18 @@ namespace SPLAYERLib
             }
         }
         
+        event _DSPlayerEvents_MoveLastEventEventHandler _DSPlayerEvents_Event.MoveLastEvent
+        {
+            add
+            {
+                this.add_MoveLastEvent(value);
+            }
+            remove
+            {
+                this.remove_MoveLastEvent(value);
+            }
+        }
+        
         public void add_MoveToEvent(_DSPlayerEvents_MoveToEventEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
@@ -579,6 +651,18 @@ namespace SPLAYERLib
             finally
             {
                 System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        event _DSPlayerEvents_MoveToEventEventHandler _DSPlayerEvents_Event.MoveToEvent
+        {
+            add
+            {
+                this.add_MoveToEvent(value);
+            }
+            remove
+            {
+                this.remove_MoveToEvent(value);
             }
         }
         
@@ -762,5 +846,19 @@ virtual int GetKeyFrameNo();
         [DispId(-552)]
         public extern 
 virtual void AboutBox();
+
+        public virtual extern event _DSPlayerEvents_MoveFirstEventEventHandler MoveFirstEvent;
+
+        public virtual extern event _DSPlayerEvents_MoveEndEventEventHandler MoveEndEvent;
+
+        public virtual extern event _DSPlayerEvents_PlayEventEventHandler PlayEvent;
+
+        public virtual extern event _DSPlayerEvents_StopEventEventHandler StopEvent;
+
+        public virtual extern event _DSPlayerEvents_MoveNextEventEventHandler MoveNextEvent;
+
+        public virtual extern event _DSPlayerEvents_MoveLastEventEventHandler MoveLastEvent;
+
+        public virtual extern event _DSPlayerEvents_MoveToEventEventHandler MoveToEvent;
     }
 }
