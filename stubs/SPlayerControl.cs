@@ -24,12 +24,6 @@ namespace SPLAYERLib
 		delegate int AdviseMethod(IntPtr self, IntPtr sink, out int cookie);
 		delegate int UnadviseMethod(IntPtr self, int cookie);
 
-		/// <summary>
-		/// The vtable's delegates. They stay rooted for the life of the process, like the vtable,
-		/// because the connection point's RCW calls Release from its finalizer, even once the
-		/// control itself is gone.
-		/// </summary>
-		readonly Delegate[] connectionPointMethods;
 		readonly IntPtr connectionPoint;
 		readonly Dictionary<int, _DSPlayerEvents> sinks = new Dictionary<int, _DSPlayerEvents>();
 		int references;
@@ -39,7 +33,10 @@ namespace SPLAYERLib
 		public SPlayerControl()
 		{
 			NotImplementedMethod notImplemented = (self, result) => E_NOTIMPL;
-			this.connectionPointMethods = new Delegate[] {
+			// The vtable's delegates stay rooted for the life of the process, like the vtable,
+			// because the connection point's RCW calls Release from its finalizer, even once the
+			// control itself is gone.
+			Delegate[] methods = new Delegate[] {
 				new QueryInterfaceMethod(this.QueryInterface),
 				new CountMethod(self => ++this.references),
 				new CountMethod(self => --this.references),
@@ -48,11 +45,11 @@ namespace SPLAYERLib
 				new AdviseMethod(this.Advise),
 				new UnadviseMethod(this.Unadvise),
 				notImplemented};
-			GCHandle.Alloc(this.connectionPointMethods);
-			IntPtr vtable = Marshal.AllocHGlobal(IntPtr.Size * this.connectionPointMethods.Length);
-			for (int i = 0; i < this.connectionPointMethods.Length; i++)
+			GCHandle.Alloc(methods);
+			IntPtr vtable = Marshal.AllocHGlobal(IntPtr.Size * methods.Length);
+			for (int i = 0; i < methods.Length; i++)
 			{
-				Marshal.WriteIntPtr(vtable, i * IntPtr.Size, Marshal.GetFunctionPointerForDelegate(this.connectionPointMethods[i]));
+				Marshal.WriteIntPtr(vtable, i * IntPtr.Size, Marshal.GetFunctionPointerForDelegate(methods[i]));
 			}
 			this.connectionPoint = Marshal.AllocHGlobal(IntPtr.Size);
 			Marshal.WriteIntPtr(this.connectionPoint, vtable);
