@@ -676,11 +676,34 @@ namespace SPLAYERLib
         }
         
         /// <summary>
-        /// This only suppresses finalization. Helpers are disconnected only through the remove
-        /// calls.
+        /// Disconnects every helper that is still advised and releases the connection point, then
+        /// suppresses finalization.
         /// </summary>
         public void Dispose()
         {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if ((this.m_ConnectionPoint != null))
+                {
+                    int helperCount = this.m_aEventSinkHelpers.Count;
+                    int helperIndex = 0;
+                    for (
+                    ; (helperIndex < helperCount); 
+                    helperIndex = (helperIndex + 1))
+                    {
+                        _DSPlayerEvents_SinkHelper sinkHelper = ((_DSPlayerEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
             System.GC.SuppressFinalize(this);
         }
     }

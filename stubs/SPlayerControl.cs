@@ -11,7 +11,7 @@ namespace SPLAYERLib
 	/// A plain stand-in for the player control. Its connection point is an IUnknown built in
 	/// unmanaged memory and handed out as a COM object, as the real control's is.
 	/// </summary>
-	public class SPlayerControl : SPlayer, IConnectionPointContainer
+	public class SPlayerControl : SPlayer, IConnectionPointContainer, IDisposable
 	{
 		const int E_NOTIMPL = unchecked((int)0x80004001);
 		const int E_NOINTERFACE = unchecked((int)0x80004002);
@@ -107,6 +107,11 @@ namespace SPLAYERLib
 				return this.eventProvider;
 			}
 		}
+
+		/// <summary>
+		/// As the runtime does when an imported control is released: its event provider is disposed.
+		/// </summary>
+		public void Dispose() => ((IDisposable)this.eventProvider)?.Dispose();
 
 		public event _DSPlayerEvents_MoveFirstEventEventHandler MoveFirstEvent { add { this.Events.MoveFirstEvent += value; } remove { this.Events.MoveFirstEvent -= value; } }
 		public event _DSPlayerEvents_MoveEndEventEventHandler MoveEndEvent { add { this.Events.MoveEndEvent += value; } remove { this.Events.MoveEndEvent -= value; } }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using SPLAYERLib;
 using Xunit;
@@ -54,5 +55,18 @@ public class EventTests
 		this.player.StopEvent += stopped;
 		this.player.Stop();
 		Assert.Equal(new[] { "stopped" }, this.received);
+	}
+
+	[Fact]
+	public void ReleasingThePlayerDisconnectsHandlersThatWereNotRemoved()
+	{
+		this.player.PlayEvent += n => this.received.Add("play");
+		this.player.StopEvent += n => this.received.Add("stop");
+
+		((IDisposable)this.player).Dispose();
+		this.player.Play();
+		this.player.Stop();
+
+		Assert.Empty(this.received);
 	}
 }
