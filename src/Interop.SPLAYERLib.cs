@@ -30,66 +30,66 @@ namespace SPLAYERLib
         /// </summary>
         public int m_dwCookie;
         
-        public void MoveFirstEvent(int a)
+        public void MoveFirstEvent(int nReserved)
         {
             // An event whose delegate is not set on this helper is ignored without any error.
             if ((this.m_MoveFirstEventDelegate != null))
             {
-                this.m_MoveFirstEventDelegate(a);
+                this.m_MoveFirstEventDelegate(nReserved);
                 return;
             }
         }
         
-        public void MoveEndEvent(int a)
+        public void MoveEndEvent(int nReserved)
         {
             if ((this.m_MoveEndEventDelegate != null))
             {
-                this.m_MoveEndEventDelegate(a);
+                this.m_MoveEndEventDelegate(nReserved);
                 return;
             }
         }
         
-        public void PlayEvent(int a)
+        public void PlayEvent(int nReserved)
         {
             if ((this.m_PlayEventDelegate != null))
             {
-                this.m_PlayEventDelegate(a);
+                this.m_PlayEventDelegate(nReserved);
                 return;
             }
         }
         
-        public void StopEvent(int a)
+        public void StopEvent(int nReserved)
         {
             if ((this.m_StopEventDelegate != null))
             {
-                this.m_StopEventDelegate(a);
+                this.m_StopEventDelegate(nReserved);
                 return;
             }
         }
         
-        public void MoveNextEvent(int a)
+        public void MoveNextEvent(int nReserved)
         {
             if ((this.m_MoveNextEventDelegate != null))
             {
-                this.m_MoveNextEventDelegate(a);
+                this.m_MoveNextEventDelegate(nReserved);
                 return;
             }
         }
         
-        public void MoveLastEvent(int a)
+        public void MoveLastEvent(int nReserved)
         {
             if ((this.m_MoveLastEventDelegate != null))
             {
-                this.m_MoveLastEventDelegate(a);
+                this.m_MoveLastEventDelegate(nReserved);
                 return;
             }
         }
         
-        public void MoveToEvent(int a)
+        public void MoveToEvent(int nPos)
         {
             if ((this.m_MoveToEventDelegate != null))
             {
-                this.m_MoveToEventDelegate(a);
+                this.m_MoveToEventDelegate(nPos);
                 return;
             }
         }
