@@ -123,30 +123,12 @@ namespace SPLAYERLib
         
         private void Init()
         {
-            IConnectionPoint tempConnectionPoint = null;
             // The interface ID of the source interface whose connection point is requested from
             // the container.
-            Guid tempGuid = new Guid(new byte[] {
-                        69,
-                        230,
-                        44,
-                        170,
-                        44,
-                        89,
-                        213,
-                        17,
-                        148,
-                        6,
-                        196,
-                        202,
-                        20,
-                        193,
-                        0,
-                        0});
+            Guid tempGuid = typeof(_DSPlayerEvents).GUID;
             // The connection point comes back as an out parameter. If the container does not find
             // it, later Advise calls have no usable connection point.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((IConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out this.m_ConnectionPoint);
             // The helper list is created here, so it only exists while a connection point is held.
             this.m_aEventSinkHelpers = new ArrayList();
         }
