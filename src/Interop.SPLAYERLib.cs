@@ -150,12 +150,10 @@ namespace SPLAYERLib
                 // therefore hold several connections at once, one for each handler, even for the
                 // same event.
                 _DSPlayerEvents_SinkHelper sinkHelper = new _DSPlayerEvents_SinkHelper();
-                int tempInt = 0;
                 // Advise comes first. The cookie it returns is stored on the helper so that the
                 // remove call can pass it to Unadvise. If Advise throws, the helper is never added
                 // to the list.
-                this.m_ConnectionPoint.Advise(sinkHelper, out tempInt);
-                sinkHelper.m_dwCookie = tempInt;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_MoveFirstEventDelegate = handler;
                 // A helper is only added to the list after it has been advised. Every entry in the
                 // list therefore has a valid cookie.
@@ -238,9 +236,7 @@ namespace SPLAYERLib
                     this.Init();
                 }
                 _DSPlayerEvents_SinkHelper sinkHelper = new _DSPlayerEvents_SinkHelper();
-                int tempInt = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out tempInt);
-                sinkHelper.m_dwCookie = tempInt;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_MoveEndEventDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -308,9 +304,7 @@ namespace SPLAYERLib
                     this.Init();
                 }
                 _DSPlayerEvents_SinkHelper sinkHelper = new _DSPlayerEvents_SinkHelper();
-                int tempInt = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out tempInt);
-                sinkHelper.m_dwCookie = tempInt;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_PlayEventDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -378,9 +372,7 @@ namespace SPLAYERLib
                     this.Init();
                 }
                 _DSPlayerEvents_SinkHelper sinkHelper = new _DSPlayerEvents_SinkHelper();
-                int tempInt = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out tempInt);
-                sinkHelper.m_dwCookie = tempInt;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_StopEventDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -448,9 +440,7 @@ namespace SPLAYERLib
                     this.Init();
                 }
                 _DSPlayerEvents_SinkHelper sinkHelper = new _DSPlayerEvents_SinkHelper();
-                int tempInt = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out tempInt);
-                sinkHelper.m_dwCookie = tempInt;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_MoveNextEventDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -518,9 +508,7 @@ namespace SPLAYERLib
                     this.Init();
                 }
                 _DSPlayerEvents_SinkHelper sinkHelper = new _DSPlayerEvents_SinkHelper();
-                int tempInt = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out tempInt);
-                sinkHelper.m_dwCookie = tempInt;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_MoveLastEventDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -588,9 +576,7 @@ namespace SPLAYERLib
                     this.Init();
                 }
                 _DSPlayerEvents_SinkHelper sinkHelper = new _DSPlayerEvents_SinkHelper();
-                int tempInt = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out tempInt);
-                sinkHelper.m_dwCookie = tempInt;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_MoveToEventDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
