@@ -12,7 +12,7 @@ namespace SPLAYERLib
 	public interface _DSPlayerEvents
 	{
 		/// <summary>
-		/// The nReserved argument carries no data the shown code uses.
+		/// The nReserved argument carries no data that this library uses.
 		/// </summary>
 		[DispId(1)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
